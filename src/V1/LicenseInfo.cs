@@ -94,13 +94,13 @@ namespace Brimeto.Licensing.V1
                 {
                     if (productId != new Guid(guidNode.InnerText))
                         continue;
-                    string appId = string.Empty;
-                    if (productNode.SelectSingleNode("name") is XmlElement nameNode)
-                        appId = nameNode.InnerText;
-
                     string name = string.Empty;
+                    if (productNode.SelectSingleNode("name") is XmlElement nameNode)
+                        name = nameNode.InnerText;
+
+                    string displayName = string.Empty;
                     if (productNode.SelectSingleNode("displayname") is XmlElement displayNode)
-                        name = displayNode.InnerText;
+                        displayName = displayNode.InnerText;
 
                     // A missing type element gives None. Any text other than "full" or "timed"
                     // (compared in lower case) gives Demo.
@@ -133,7 +133,7 @@ namespace Brimeto.Licensing.V1
                         appdata = appdataNode.InnerText;
 
                     // The first product whose GUID matches wins; later duplicates are ignored.
-                    return new ApplicationLicense(appid, appId, name, type, activation, expiration, appdata);
+                    return new ApplicationLicense(appid, name, displayName, type, activation, expiration, appdata);
                 }
             }
 
